@@ -38,9 +38,9 @@ namespace Util
 		{
 			if (helpFileBase == null)
 			{
-				// Folder of the running executable with no trailing backslash, computed once and
+				// Folder of the running executable with no trailing separator, computed once and
 				// then cached.
-				helpFileBase = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"));
+				helpFileBase = Path.GetDirectoryName(Application.ExecutablePath);
 			}
 
 			return helpFileBase;
