@@ -47,13 +47,13 @@ namespace Util
 			// fileName must contain a dot, or Substring throws; the extension given is dropped and
 			// ".log" is used instead.
 			fileName = fileName.Substring(0, fileName.LastIndexOf("."));
-			if (logDir.EndsWith(@"\"))
+			if (logDir.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
 				fileName = logDir + fileName;
 			}
 			else
 			{
-				fileName = logDir + @"\" + fileName;
+				fileName = logDir + Path.DirectorySeparatorChar + fileName;
 			}
 
 			if (File.Exists(fileName + ".log"))
@@ -75,7 +75,7 @@ namespace Util
 			// All trace listeners are closed first so the live log file is released before it is
 			// moved.
 			MyTrace.Close();
-			RenameFile(fileName + ".Log", fileName + ".1");
+			RenameFile(fileName + ".log", fileName + ".1");
 
 		}
 
@@ -115,11 +115,11 @@ namespace Util
 		{
 			generalSwitch = new TraceSwitch("generalSwitch", name);
 
-			// The trailing backslash matters because the listener path below is built by plain
+			// The trailing separator matters because the listener path below is built by plain
 			// concatenation.
-			if (!logDir.EndsWith("\\"))
+			if (!logDir.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
-				logDir = logDir + "\\";
+				logDir = logDir + Path.DirectorySeparatorChar;
 			}
 			// Rotation must happen before the listener opens the file, otherwise the file would be
 			// held open and could not be renamed.
@@ -132,9 +132,9 @@ namespace Util
 		{
 			generalSwitch = new TraceSwitch("generalSwitch", "SmartBatch Logging");
 
-			if (!logDir.EndsWith("\\"))
+			if (!logDir.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
-				logDir = logDir + "\\";
+				logDir = logDir + Path.DirectorySeparatorChar;
 			}
 			RotateLog(logDir, fileName, maxSize);
 
@@ -145,9 +145,9 @@ namespace Util
 		{
 			generalSwitch = new TraceSwitch("generalSwitch", name);
 
-			if (!logDir.EndsWith("\\"))
+			if (!logDir.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
-				logDir = logDir + "\\";
+				logDir = logDir + Path.DirectorySeparatorChar;
 			}
 			RotateLog(logDir, fileName, maxSize);
 
