@@ -23,7 +23,8 @@ namespace Util
 				if (makeUpper)
 				{
 					chars[i] = Char.ToUpper(chars[i]);
-					makeUpper = false;
+					// A space keeps the flag, so the letter after a run of spaces is upper case.
+					makeUpper = (chars[i] == ' ');
 				}
 				else
 				{
