@@ -31,11 +31,11 @@ namespace Tests
 			return File.ReadAllText(Path.Combine(dir, name));
 		}
 
-		private void WriteFiles(int count, int first)
+		private void WriteFiles(int count)
 		{
 			Directory.CreateDirectory(dir);
 			File.WriteAllText(Path.Combine(dir, "app.log"), "live log over ten bytes");
-			for (int i = first; i <= count; i++)
+			for (int i = 1; i <= count; i++)
 			{
 				File.WriteAllText(Path.Combine(dir, "app." + i), "backup " + i);
 			}
@@ -102,7 +102,7 @@ namespace Tests
 		[Fact]
 		public void RotateLog_AtOrUnderMaxSize_MovesNothing()
 		{
-			WriteFiles(1, 1);
+			WriteFiles(1);
 
 			MyTrace.RotateLog(dir, "app.log", 23);
 
@@ -114,7 +114,7 @@ namespace Tests
 		[Fact]
 		public void RotateESLog_KeepsThirtyBackups()
 		{
-			WriteFiles(30, 1);
+			WriteFiles(30);
 
 			MyTrace.RotateESLog(dir, "app.log", 10);
 
