@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
@@ -38,8 +37,9 @@ namespace Example
 			Console.WriteLine("Event log entry written to source AutoPost");
 
 			FileUtil fileUtil = new FileUtil();
-			fileUtil.WriteBinaryFile(new byte[] { 1, 2, 3 }, Path.Combine("logs", "data.bin"));
-			Console.WriteLine("Binary file: {0} bytes", fileUtil.GetBinaryFile(Path.Combine("logs", "data.bin")).Length);
+			string dataFile = Path.Combine("logs", "data.bin");
+			fileUtil.WriteBinaryFile(new byte[] { 1, 2, 3 }, dataFile);
+			Console.WriteLine("Binary file: {0} bytes", fileUtil.GetBinaryFile(dataFile).Length);
 
 			Console.WriteLine("Name: {0}", StringUtil.FormatName("jOHN  smith"));
 			Console.WriteLine("Popup help: {0}", PopupHelp.GetHelp("Ad_Window"));
