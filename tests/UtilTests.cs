@@ -67,6 +67,7 @@ namespace Tests
 
 			Assert.Equal(new byte[] { 0, 7, 255 }, fileUtil.GetBinaryFile(file));
 			Assert.Null(fileUtil.GetBinaryFile(file + ".missing"));
+			Assert.Throws<DirectoryNotFoundException>(() => fileUtil.WriteBinaryFile(new byte[] { 1 }, Path.Combine(file + ".missing", "data.bin")));
 		}
 
 		[Fact]
@@ -98,6 +99,10 @@ namespace Tests
 
 			Assert.Equal("new", File.ReadAllText(file));
 			Assert.False(File.Exists(Path.Combine(dir, "missing.txt")));
+			using (File.Open(file, FileMode.Open, FileAccess.Read, FileShare.None))
+			{
+				Assert.Throws<IOException>(() => fileUtil.WriteStringAsFile(file, "lost"));
+			}
 		}
 
 		[Fact]

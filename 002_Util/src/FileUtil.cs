@@ -25,6 +25,7 @@ namespace Util
 				StringBuilder sb = new StringBuilder();
 				sb.Append("Unable to write file (").Append(fileName).Append("). ").Append(exp.ToString());
 				MyTrace.WriteLineError(sb.ToString());
+				throw;
 			}
 			finally
 			{
@@ -134,6 +135,7 @@ namespace Util
 				StringBuilder sb = new StringBuilder();
 				sb.Append("Unable to write the file (").Append(fileName).Append("). ").Append(e.ToString());
 				MyTrace.WriteLineError(sb.ToString());
+				throw;
 			}
 			finally
 			{
