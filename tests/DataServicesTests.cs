@@ -37,8 +37,11 @@ namespace Tests
 			Hashtable list = CLData.GetList();
 
 			CLLinkData madrid = (CLLinkData)list["Madrid"];
-			Assert.Equal("http://madrid.craigslist.en", madrid.Link);
+			Assert.Equal("http://madrid.en.craigslist.es", madrid.Link);
 			Assert.Equal("English", madrid.Language);
+			CLLinkData spanish = (CLLinkData)list["Madrid (Spanish)"];
+			Assert.Equal("http://madrid.craigslist.es", spanish.Link);
+			Assert.Equal("Spanish", spanish.Language);
 			Assert.Equal("http://yucatan.en.craigslist.com.mx", ((CLLinkData)list["Yucatan"]).Link);
 			Assert.Equal("Hong Kong", ((CLLinkData)list["Hong Kong"]).Country);
 		}

@@ -45,8 +45,8 @@ public class CLData
 
 	/// <summary>
 	/// Builds one CLLinkData from a row and files it in linksList under its display name. The name
-	/// is the city, or the country when the city is empty. Link, codes and language play no part in
-	/// the key.
+	/// is the city, or the country when the city is empty, followed by the language in brackets for a
+	/// row that has one. Link and codes play no part in the key.
 	/// </summary>
 	private static void AddLinkToList(
 		string link,
@@ -67,6 +67,10 @@ public class CLData
 		// keyed and shown by the country name. This test runs after FormatName, so it sees the
 		// formatted city.
 		cLLinkData.City = (city == string.Empty) ? country : city;
+		// A row in another language is named with it, as in "Madrid (Spanish)", so it is kept
+		// beside the English row of the same place.
+		if (language != string.Empty)
+			cLLinkData.City += " (" + language + ")";
 		cLLinkData.CityAbbreviation = cityAbbreviation;
 		cLLinkData.AreaAbbreviation = areaAbbreviation;
 		cLLinkData.Link = link;
@@ -76,8 +80,7 @@ public class CLData
 		// Hashtable.Add throws ArgumentException when the key already exists. Only the first row
 		// for a given name is kept. A later row with the same name is logged here and dropped, and
 		// loading carries on with the rest of the table. For example, "hong kong" appears under
-		// two countries, and only the first survives. The Spanish rows share their place name with
-		// the English row just above them, so they collide in the same way.
+		// two countries, and only the first survives.
 		try
 		{
 			linksList.Add(cLLinkData.City, cLLinkData);
@@ -154,7 +157,7 @@ public class CLData
 		AddLinkToList("http://asheville.craigslist.org", "ash", "asheville", "united states", "---");
 		AddLinkToList("http://athensga.craigslist.org", "ahn", "athens, GA", "united states", "---");
 		AddLinkToList("http://athensohio.craigslist.org", "ohu", "athens, OH", "united states", "---");
-		AddLinkToList("http://atlanta.craigslist.org", "atl", "atlanta", "united states", "");
+		AddLinkToList("http://atlanta.craigslist.org", "atl", "atlanta", "united states", "---");
 		AddLinkToList("http://auburn.craigslist.org", "aub", "auburn", "united states", "---");
 		AddLinkToList("http://augusta.craigslist.org", "aug", "augusta", "united states", "---");
 		AddLinkToList("http://austin.craigslist.org", "aus", "austin", "united states", "---");
@@ -236,7 +239,7 @@ public class CLData
 		AddLinkToList("http://flint.craigslist.org", "fnt", "flint", "united states", "---");
 		AddLinkToList("http://keys.craigslist.org", "key", "florida keys", "united states", "---");
 		AddLinkToList("http://fortcollins.craigslist.org", "ftc", "fort collins / north CO", "united states", "---");
-		AddLinkToList("http://fortlauderdale.craigslist.org", "fll  ", "fort lauderdale", "united states", "---");
+		AddLinkToList("http://fortlauderdale.craigslist.org", "fll", "fort lauderdale", "united states", "---");
 		AddLinkToList("http://fortsmith.craigslist.org", "fsm", "fort smith, AR", "united states", "---");
 		AddLinkToList("http://fortwayne.craigslist.org", "fwa", "fort wayne", "united states", "---");
 		AddLinkToList("http://fresno.craigslist.org", "fre", "fresno", "united states", "---");
@@ -323,7 +326,7 @@ public class CLData
 		AddLinkToList("http://nashville.craigslist.org", "nsh", "nashville", "united states", "---");
 		AddLinkToList("http://nh.craigslist.org", "nhm", "new hampshire", "united states", "---");
 		AddLinkToList("http://newhaven.craigslist.org", "hvn", "new haven", "united states", "---");
-		AddLinkToList("http://neworleans.craigslist.org", "norx", "new orleans", "united states", "---");
+		AddLinkToList("http://neworleans.craigslist.org", "nor", "new orleans", "united states", "---");
 		// Same pattern: a single link is split by area. Each display name must stay distinct, or
 		// later areas are dropped as duplicates.
 		AddLinkToList("http://newyork.craigslist.org", "nyc", "new york city -- manhattan", "united states", "mnh");
@@ -366,7 +369,7 @@ public class CLData
 		AddLinkToList("http://portland.craigslist.org", "pdx", "portland, Yamhil County, OR", "united states", "yam");
 		AddLinkToList("http://portland.craigslist.org", "pdx", "portland, Columbia Gorge, OR", "united states", "grg");
 		AddLinkToList("http://prescott.craigslist.org", "prc", "prescott" , "united states", "---");
-		AddLinkToList("http://provo.craigslist.org", "pvu", "provo / orem" , "united states", "");
+		AddLinkToList("http://provo.craigslist.org", "pvu", "provo / orem" , "united states", "---");
 		AddLinkToList("http://pueblo.craigslist.org", "pub", "pueblo" , "united states", "---");
 		AddLinkToList("http://pullman.craigslist.org", "plm", "pullman / moscow" , "united states", "---");
 		AddLinkToList("http://quadcities.craigslist.org", "mli", "quad cities, IA/IL" , "united states", "---");
@@ -479,10 +482,10 @@ public class CLData
 		AddLinkToList("http://telaviv.craigslist.org", "---", "tel aviv", "israel", "---");
 		AddLinkToList("http://bangalore.craigslist.co.in", "---", "bangalore", "india", "---");
 		AddLinkToList("http://bangkok.craigslist.co.th", "---", "bangkok", "thailand", "---");
-		AddLinkToList("http://buenosaires.craigslist.org", "---", "buenosaires", "buenosaires", "---");
+		AddLinkToList("http://buenosaires.craigslist.org", "---", "buenosaires", "argentina", "---");
 		AddLinkToList("http://hongkong.craigslist.org", "---", "hong kong", "hong kong", "---");
-		AddLinkToList("http://manila.craigslist.com.ph", "---", "manila", "manila", "---");
-		AddLinkToList("http://rio.craigslist.org", "---", "riodejaneiro", "riodejaneiro", "---");
+		AddLinkToList("http://manila.craigslist.com.ph", "---", "manila", "philippines", "---");
+		AddLinkToList("http://rio.craigslist.org", "---", "riodejaneiro", "brazil", "---");
 		AddLinkToList("http://rome.craigslist.org", "---", "rome", "Italy", "---");
 		AddLinkToList("http://caribbean.craigslist.org", "---", "caribbean", "caribbean", "---");
 		AddLinkToList("http://micronesia.craigslist.org", "---", "micronesia", "micronesia", "---");
@@ -491,8 +494,8 @@ public class CLData
 		AddLinkToList("http://melbourne.craigslist.com.au", "---", "melbourne", "australia", "---");		
 		AddLinkToList("http://perth.craigslist.com.au", "---", "perth", "australia", "---");
 		AddLinkToList("http://sydney.craigslist.com.au", "---", "sydney", "australia", "---");
-		AddLinkToList("http://salvador.craigslist.org", "---", "salvador, bahia", "spain", "---");
-		AddLinkToList("http://saopaulo.craigslist.org", "---", "sao paulo", "spain", "---");
+		AddLinkToList("http://salvador.craigslist.org", "---", "salvador, bahia", "brazil", "---");
+		AddLinkToList("http://saopaulo.craigslist.org", "---", "sao paulo", "brazil", "---");
 		AddLinkToList("http://beijing.craigslist.com.cn", "---", "beijing", "china", "---");
 		AddLinkToList("http://guangzhou.craigslist.com.cn", "---", "guangzhou", "china", "---");
 		AddLinkToList("http://hongkong.craigslist.org", "---", "hong kong", "china", "---");
@@ -584,25 +587,25 @@ public class CLData
 		AddLinkToList("http://warsaw.craigslist.pl", "---", "", "poland", "---");
 		AddLinkToList("http://portugal.craigslist.pt", "---", "", "portugal", "---");
 		AddLinkToList("http://athens.craigslist.gr", "---", "", "greece", "---");
-		AddLinkToList("http://budapest.craigslist.org", "---", "", "hungry", "---");
+		AddLinkToList("http://budapest.craigslist.org", "---", "", "hungary", "---");
 		AddLinkToList("http://colombia.en.craigslist.org", "---", "", "colombia", "---");
 		AddLinkToList("http://costarica.en.craigslist.org", "---", "", "costa rica", "---");
 		AddLinkToList("http://prague.craigslist.cz", "---", "", "czech repub", "---");
 		AddLinkToList("http://copenhagen.craigslist.org", "---", "", "denmark", "---");
 		AddLinkToList("http://helsinki.craigslist.fi", "---", "", "finland", "---");
-		AddLinkToList("http://vienna.craigslist.at", "---", "", "vienna", "---");
+		AddLinkToList("http://vienna.craigslist.at", "---", "", "austria", "---");
 		AddLinkToList("http://bangladesh.craigslist.org", "---", "", "bangladesh", "---");
 		AddLinkToList("http://brussels.craigslist.org", "---", "", "belgium", "---");
 		// Paired rows for the same place. The first uses the short form with no language. The
-		// second passes a language and therefore uses the six-argument form. Both resolve to the
-		// same country key when the city is empty.
+		// second passes a language and therefore uses the six-argument form, so its key carries the
+		// language after the country name.
 		AddLinkToList("http://bajasur.en.craigslist.com.mx", "---", "", "baja california", "---");
 		AddLinkToList("http://bajasur.es.craigslist.com.mx", "---", "", "baja california", "spanish", "---");
 		AddLinkToList("http://guadalajara.en.craigslist.com.mx", "---", "", "guadalajara", "---");
 		AddLinkToList("http://guadalajara.es.craigslist.com.mx", "---", "", "guadalajara", "spanish", "---");
 		AddLinkToList("http://guanajuato.en.craigslist.com.mx", "---", "", "guanajuato", "---");
 		AddLinkToList("http://guanajuato.es.craigslist.com.mx", "---", "", "guanajuato", "spanish", "---");
-		AddLinkToList("http://mexicocity.es.craigslist.com.mx", "---", "", "mexico city", "---");
+		AddLinkToList("http://mexicocity.en.craigslist.com.mx", "---", "", "mexico city", "---");
 		AddLinkToList("http://mexicocity.es.craigslist.com.mx", "---", "", "mexico city", "spanish", "---");
 		AddLinkToList("http://monterrey.en.craigslist.com.mx", "---", "", "monterrey", "---");
 		AddLinkToList("http://monterrey.es.craigslist.com.mx", "---", "", "monterrey", "spanish", "---");
@@ -616,8 +619,8 @@ public class CLData
 		AddLinkToList("http://buenosaires.es.craigslist.org", "---", "", "buenos aires", "spanish", "---");
 		AddLinkToList("http://santiago.en.craigslist.org", "---", "", "chile", "---");
 		AddLinkToList("http://santiago.es.craigslist.org", "---", "", "chile", "spanish", "---");
-		AddLinkToList("http://colombia.en.craigslist.org", "---", "", "columbia", "---");
-		AddLinkToList("http://colombia.es.craigslist.org", "---", "", "columbia", "spanish", "---");
+		AddLinkToList("http://colombia.en.craigslist.org", "---", "", "colombia", "---");
+		AddLinkToList("http://colombia.es.craigslist.org", "---", "", "colombia", "spanish", "---");
 		AddLinkToList("http://costarica.en.craigslist.org", "---", "", "costa rica", "---");
 		AddLinkToList("http://costarica.es.craigslist.org", "---", "", "costa rica", "spanish", "---");
 		AddLinkToList("http://panama.en.craigslist.org", "---", "", "panama", "---");
@@ -626,15 +629,15 @@ public class CLData
 		AddLinkToList("http://lima.es.craigslist.com.pe", "---", "", "peru", "spanish", "---");
 		AddLinkToList("http://caracas.en.craigslist.org", "---", "", "venezuela", "---");
 		AddLinkToList("http://caracas.es.craigslist.org", "---", "", "venezuela", "spanish", "---");
-		// Paired rows with a city given. Both rows of a pair use the same city text, so they map
-		// to one key.
-		AddLinkToList("http://barcelona.craigslist.en", "---", "barcelona", "spain", "---");
+		// Paired rows with a city given. Both rows of a pair use the same city text, and the
+		// language keeps their keys apart.
+		AddLinkToList("http://barcelona.en.craigslist.es", "---", "barcelona", "spain", "---");
 		AddLinkToList("http://barcelona.craigslist.es", "---", "barcelona", "spain", "spanish", "---");
-		AddLinkToList("http://madrid.craigslist.en", "---", "madrid", "spain", "---");
+		AddLinkToList("http://madrid.en.craigslist.es", "---", "madrid", "spain", "---");
 		AddLinkToList("http://madrid.craigslist.es", "---", "madrid", "spain", "spanish", "---");
-		AddLinkToList("http://sevilla.craigslist.en", "---", "sevilla", "spain", "---");
+		AddLinkToList("http://sevilla.en.craigslist.es", "---", "sevilla", "spain", "---");
 		AddLinkToList("http://sevilla.craigslist.es", "---", "sevilla", "spain", "spanish", "---");
-		AddLinkToList("http://valencia.craigslist.en", "---", "valencia", "spain", "---");		
+		AddLinkToList("http://valencia.en.craigslist.es", "---", "valencia", "spain", "---");		
 		AddLinkToList("http://valencia.craigslist.es", "---", "valencia", "spain", "spanish", "---");
 
 	}				
