@@ -32,7 +32,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void RegionalSites_CollidingRowIsDroppedAndFirstKept()
+		public void RegionalSites_LanguageRowStandsBesideEnglishAndCollidingRowIsDropped()
 		{
 			Hashtable list = CLData.GetList();
 
