@@ -62,20 +62,20 @@ public class CLData
 		country = StringUtil.FormatName(country);
 		language = StringUtil.FormatName(language);
 
-		CLLinkData cLLinkData = new CLLinkData();
+		CLLinkData linkData = new CLLinkData();
 		// An empty city falls back to the country, so country-only rows such as ("", "norway") are
 		// keyed and shown by the country name. This test runs after FormatName, so it sees the
 		// formatted city.
-		cLLinkData.City = (city == string.Empty) ? country : city;
+		linkData.City = (city == string.Empty) ? country : city;
 		// A row in another language is named with it, as in "Madrid (Spanish)", so it is kept
 		// beside the English row of the same place.
 		if (language != string.Empty)
-			cLLinkData.City += " (" + language + ")";
-		cLLinkData.CityAbbreviation = cityAbbreviation;
-		cLLinkData.AreaAbbreviation = areaAbbreviation;
-		cLLinkData.Link = link;
-		cLLinkData.Country = country;
-		cLLinkData.Language = language;
+			linkData.City += " (" + language + ")";
+		linkData.CityAbbreviation = cityAbbreviation;
+		linkData.AreaAbbreviation = areaAbbreviation;
+		linkData.Link = link;
+		linkData.Country = country;
+		linkData.Language = language;
 
 		// Hashtable.Add throws ArgumentException when the key already exists. Only the first row
 		// for a given name is kept. A later row with the same name is logged here and dropped, and
@@ -83,7 +83,7 @@ public class CLData
 		// two countries, and only the first survives.
 		try
 		{
-			linksList.Add(cLLinkData.City, cLLinkData);
+			linksList.Add(linkData.City, linkData);
 		}
 		catch (Exception exception)
 		{
