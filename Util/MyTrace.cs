@@ -70,7 +70,7 @@ namespace Util
 			// moved.
 			for (int i = count; i > 1; i--)
 			{
-				RenameFile(fileName + "." + ((int)(i - 1)).ToString(), fileName + "." + ((int)i).ToString());
+				RenameFile(fileName + "." + (i - 1).ToString(), fileName + "." + i.ToString());
 			}
 			// All trace listeners are closed first so the live log file is released before it is
 			// moved.
