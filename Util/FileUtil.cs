@@ -50,7 +50,7 @@ namespace Util
 				FileInfo f = new FileInfo(fileName);
 				// Files of Int32.MaxValue bytes or more are refused, since ReadBytes takes an int
 				// count.
-				if (Convert.ToDouble(f.Length) < Convert.ToDouble(Int32.MaxValue))
+				if (f.Length < Int32.MaxValue)
 				{
 					contents = reader.ReadBytes(Convert.ToInt32(f.Length));
 				}
