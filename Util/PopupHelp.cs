@@ -12,14 +12,11 @@ namespace Util
 		static private ResourceManager rm;
 
 		/// <summary>
-		/// Builds a throwaway instance only to reach this assembly, so the resource lookup is tied
-		/// to whichever assembly holds PopupHelp.
+		/// The resource lookup is tied to whichever assembly holds PopupHelp.
 		/// </summary>
 		static PopupHelp()
 		{
-			PopupHelp h = new PopupHelp();
-
-			rm = new ResourceManager("AlneNo.Common.Util.PopupHelp", h.GetType().Assembly);
+			rm = new ResourceManager("AlneNo.Common.Util.PopupHelp", typeof(PopupHelp).Assembly);
 		}
 
 		static public string GetHelp(String popupHelpKey) 
